@@ -19,7 +19,10 @@ public class Scene
     public Scene(params string[] save)
     {
         foreach (var pref in save)
-            PlayerPrefs.SetInt(pref.Split('=')[0], int.Parse(pref.Split('=')[1]));
+        {
+            var kv = pref.Split('=');
+            PlayerPrefs.SetInt(kv[0], int.Parse(kv[1]));
+        }
         MonoBehaviour[] all = { new SoundManager { click = new AudioSource { name = "click" } }, new Defeat(), Gpps, Ads };
         foreach (var b in all) b.SendMessage("Awake");
         foreach (var b in all) b.SendMessage("Start");

@@ -11,6 +11,7 @@ public class GameTests
         GooglePlayConnection.State = GPConnectionState.STATE_DISCONNECTED;
         Gp.Scores.Clear();
         Gp.LeaderboardsShown = false;
+        Advertisement.viewerResult = ShowResult.Finished;
     }
 
     [Fact]
@@ -54,7 +55,6 @@ public class GameTests
             scene.Ads.Btn_BonusHealth.onClick.Invoke();
             Assert.Equal(health, PlayerPrefs.GetInt("Health"));
         }
-        Advertisement.viewerResult = ShowResult.Finished;
     }
 
     [Fact]
