@@ -22,7 +22,7 @@ public class GPPS : MonoBehaviour
         // Sums stored bests for levels 1 through TotalLevelDone+1; a missing HighScore key adds 0.
         for (int i = 0; i <= PlayerPrefs.GetInt("TotalLevelDone"); i++)
         {
-            TotalHighScore += PlayerPrefs.GetInt("HighScore_" + (i + 1).ToString());
+            TotalHighScore += PlayerPrefs.GetInt("HighScore_" + (i + 1));
         }
         // Levels reported are capped at 32, otherwise TotalLevelDone+1, e.g. 5 done gives 6.
         if (PlayerPrefs.GetInt("TotalLevelDone") >= 32)
@@ -60,7 +60,7 @@ public class GPPS : MonoBehaviour
         SoundManager.Sound.Sound_ClickButton();
         for (int i = 0; i <= PlayerPrefs.GetInt("TotalLevelDone"); i++)
         {
-            TotalHighScore += PlayerPrefs.GetInt("HighScore_" + (i + 1).ToString());
+            TotalHighScore += PlayerPrefs.GetInt("HighScore_" + (i + 1));
         }
         if (PlayerPrefs.GetInt("TotalLevelDone") >= 32)
         {
